@@ -193,7 +193,7 @@ public class GamePlayControl : MonoBehaviour
 				GUI.DrawTexture (new Rect (Screen.width*0.0005f, Screen.height*0.18f, Screen.width*0.9991f, Screen.height*0.58f), gameOver);
 				if (GUI.Button (new Rect (Screen.width * 0.4f, Screen.height * 0.36f, Screen.width * 0.2f, Screen.height * 0.28f), "", guiSkin.customStyles [12])) {
 					Time.timeScale = 1;
-				if (PlayerPrefs.GetString ("SoundOn") == "True") {
+				if (PlayerPrefs.GetString ("Sound Status") == "True") {
 					audio.PlayOneShot (buttonClick, 2f);
 				}
 					StartCoroutine (Load ());
@@ -205,7 +205,7 @@ public class GamePlayControl : MonoBehaviour
 				}
 				if (GUI.Button (new Rect (Screen.width * 0.61f, Screen.height * 0.36f, Screen.width * 0.2f, Screen.height * 0.28f), "", guiSkin.customStyles [14])) {
 					Time.timeScale = 1;
-				if (PlayerPrefs.GetString ("SoundOn") == "True") {
+				if (PlayerPrefs.GetString ("Sound Status") == "True") {
 					audio.PlayOneShot (buttonClick, 2f);
 				}
 					StartCoroutine (Load ());			
@@ -221,7 +221,7 @@ public class GamePlayControl : MonoBehaviour
 		GUI.DrawTexture (new Rect (Screen.width*0.0005f, Screen.height*0.18f, Screen.width*0.9991f, Screen.height*0.58f), Youwin);
 		if (GUI.Button (new Rect (Screen.width * 0.4f, Screen.height * 0.36f, Screen.width * 0.2f, Screen.height * 0.28f), "", guiSkin.customStyles [12])) {
 			Time.timeScale = 1;
-			if (PlayerPrefs.GetString ("SoundOn") == "True") {
+			if (PlayerPrefs.GetString ("Sound Status") == "True") {
 				audio.PlayOneShot (buttonClick, 2f);
 			}
 			StartCoroutine (Load ());
@@ -233,7 +233,7 @@ public class GamePlayControl : MonoBehaviour
 		}
 		if (GUI.Button (new Rect (Screen.width * 0.61f, Screen.height * 0.36f, Screen.width * 0.2f, Screen.height * 0.28f), "", guiSkin.customStyles [14])) {
 			Time.timeScale = 1;
-			if (PlayerPrefs.GetString ("SoundOn") == "True") {
+			if (PlayerPrefs.GetString ("Sound Status") == "True") {
 				audio.PlayOneShot (buttonClick, 2f);
 			}
 			StartCoroutine (Load ());			
