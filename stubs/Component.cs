@@ -15,11 +15,6 @@ namespace UnityEngine
 			get { return GetComponent<AudioSource>(); }
 		}
 
-		public Animation animation
-		{
-			get { return GetComponent<Animation>(); }
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
 			return (T)GetComponent(typeof(T));
