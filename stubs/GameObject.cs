@@ -24,7 +24,7 @@ namespace UnityEngine
 
 		public Animation animation
 		{
-			get { return (Animation)components.Find(c => c is Animation); }
+			get { return transform.GetComponent<Animation>(); }
 		}
 
 		public bool activeSelf
