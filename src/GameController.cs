@@ -64,7 +64,7 @@ public class GameController : MonoBehaviour {
 	
 	private bool isDeathAds;
 	private bool Pause_Ad;
-	private bool isLevelClearAds;
+	private bool isLevelClearAds = true;
 	
 	public GameObject Bomb1;
 	public GameObject Bomb2;
@@ -199,6 +199,8 @@ public class GameController : MonoBehaviour {
 		   		
 		   		Bomb1.SetActive(false);
 		   		Bomb2.SetActive(false);
+		   		PlayerPickUp.Bomb1_bool = false;
+		   		PlayerPickUp.Bomb2_bool = false;
 		   		if(PlayerPrefs.GetString("Sound Status")=="True")
 			   	{
 			     audio.PlayOneShot(Bomb_Explosion,20);	
@@ -362,7 +364,6 @@ public class GameController : MonoBehaviour {
 		   // On a level-clear screen, Next loads build index 3, 4 or 5 after Level1, Level2 or
 		   // Level3.
 		   if(RuntimeServices.ToBool(PlayerPickUp.Level1_bool)){
-		   isLevelClearAds = true;
 		   		if(isLevelClearAds)
 		   		{
 		   			PlayerPrefs.SetInt("level_ads1",1);
@@ -405,12 +406,11 @@ public class GameController : MonoBehaviour {
 		   }
 		   
 		   if(RuntimeServices.ToBool(PlayerPickUp.Level2_bool)){
-		   isLevelClearAds = true;
 		   		if(isLevelClearAds)
 		   		{
+		   			PlayerPrefs.SetInt("level_ads1",1);
 		   			if(Application.platform != RuntimePlatform.WindowsEditor)
-		   				PlayerPrefs.SetInt("level_ads1",1);
-		   			isLevelClearAds = false;
+		   				isLevelClearAds = false;
 		   		}
 		   		GUI.Box (new Rect (Screen.width * 0.25f,Screen.height*0.1f,Screen.width*0.5f,Screen.height*0.8f),"",guiSkin.customStyles[21]);
 				if(GUI.Button(new Rect(Screen.width* 0.36f,Screen.height*0.35f,Screen.width*0.28f,Screen.height*0.12f),"",guiSkin.customStyles[22]))
@@ -446,12 +446,11 @@ public class GameController : MonoBehaviour {
 		   }	
 		   
 		   if(RuntimeServices.ToBool(PlayerPickUp.Level3_bool)){
-		   isLevelClearAds = true;
 		   		if(isLevelClearAds)
 		   		{
+		   			PlayerPrefs.SetInt("level_ads1",1);
 		   			if(Application.platform != RuntimePlatform.WindowsEditor)
-		   				PlayerPrefs.SetInt("level_ads1",1);
-		   			isLevelClearAds = false;
+		   				isLevelClearAds = false;
 		   		}
 		   		GUI.Box (new Rect (Screen.width * 0.25f,Screen.height*0.1f,Screen.width*0.5f,Screen.height*0.8f),"",guiSkin.customStyles[21]);
 				

@@ -85,8 +85,8 @@ public class GameManager1 : MonoBehaviour
 
 		public virtual void  Update ()
 		{
-				// Bomb visibility follows the static pickup flags every frame, and nothing in this
-				// class clears those flags.
+				// Bomb visibility follows the static pickup flags every frame; the Bomb button
+				// clears them.
 				if (PlayerPickUp.Bomb1_bool) {
 						Bomb1.SetActive (true);
 				}
@@ -128,6 +128,8 @@ public class GameManager1 : MonoBehaviour
 
 								Bomb1.SetActive (false);
 								Bomb2.SetActive (false);
+								PlayerPickUp.Bomb1_bool = false;
+								PlayerPickUp.Bomb2_bool = false;
 								if (PlayerPrefs.GetString ("Sound Status") == "True") {
 										audio.PlayOneShot (Bomb_Explosion, 20.0f);
 								}

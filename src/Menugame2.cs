@@ -64,6 +64,11 @@ public class Menugame2 : MonoBehaviour
             PlayerPrefs.SetString("Sound Status", "True");
             PlayerPrefs.Save();
         }
+        // The saved music setting is applied; a missing key counts as music on, as it plays.
+        if (PlayerPrefs.GetString("Music On") == "False")
+            BackGround_Music.SetActive(false);
+        else
+            PlayerPrefs.SetString("Music On", "True");
     }
     public void Update()
     {
@@ -124,7 +129,7 @@ public class Menugame2 : MonoBehaviour
 					}
                     print ("Print aya hai");
                     if (Application.platform != RuntimePlatform.WindowsEditor)
-                    Application.OpenURL("http://www.facebook.com/sharer.php?u='https://play.google.com/store/apps/details?id=com.example.app");
+                    Application.OpenURL("http://www.facebook.com/sharer.php?u=https://play.google.com/store/apps/details?id=com.example.app");
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.09f, Screen.height * 0.55f, Screen.width * 0.32f, Screen.height * 0.15f), helpBtn, mySkin.customStyles[3]))
                 {
@@ -135,17 +140,14 @@ public class Menugame2 : MonoBehaviour
                 }
 
 				string Music_Bool = PlayerPrefs.GetString("Music On");
-				// "Music On" is never set in Start. Any value but "True", including an unset key,
-				// shows the music-off button.
+				// Start sets a missing "Music On" to "True", so only "False" shows the music-off
+				// button.
 				if(PlayerPrefs.GetString("Music On")== "True"){
                    
                     if (GUI.Button(new Rect(Screen.width * 0.78f, Screen.height * 0.84f, Screen.width * 0.08f, Screen.height * 0.1f), 
                         musicOnText, mySkin.customStyles[8]))
                     {
                         PlayerPrefs.SetString("Music On","False");						
-						// A listener volume of 0 silences every sound, including button clicks,
-						// even while "Sound Status" is "True".
-						AudioListener.volume = 0f;
 						BackGround_Music.SetActive(false);
                         PlayerPrefs.Save();
                     }

@@ -98,13 +98,13 @@ public class PlayerRelativeControl01 : MonoBehaviour
 			{
 				if (!(walkingValue.y >= walkingValue.x))
 				{
-					if (Input.GetAxis("Horizontal") != 0)
+					if (Input.GetAxis("Horizontal") < 0)
 						RunLeft();
 					else
 						RunRight();
 					if (!FireButton.dontPlayIdleAnimation)
 						motion *= sidestepSpeed * walkingValue.x;
-					if (!FireButton.dontPlayIdleAnimation)
+					if (!FireButton.dontPlayIdleAnimation && !FireButton.aimSelected)
 						GameObject.Find("PlayerSolider").animation.CrossFade(runPlayerForwAnim.name, 0.5f, PlayMode.StopAll);
 				}
 				else

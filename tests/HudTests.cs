@@ -52,6 +52,8 @@ public class HudTests : GameTest
 		Click("Bomb");
 		Assert.Equal(2, Host.Objects.FindAll(o => o.name == "Explosion(Clone)").Count);
 		Assert.False(On("Bomb1") || On("Bomb2"));
+		Do("frames 1");
+		Assert.False(On("Bomb1") || On("Bomb2") || Shown("Bomb"));
 		sentryGun.isDrawBloodTexture = SniperEnemyAI.isDrawBloodTexture = true;
 		Do("send DrawBlood");
 		Assert.False(sentryGun.isDrawBloodTexture || SniperEnemyAI.isDrawBloodTexture);

@@ -133,7 +133,9 @@ public class LevelTests : GameTest
 		Assert.False(On("Bomb1"));
 		Assert.False(On("Bomb2"));
 		Assert.Equal(1, Count("sound: Bomb_Explosion"));
-		Do("frames 90");
+		Do("frames 1");
+		Assert.False(On("Bomb1") || On("Bomb2") || Shown("Bomb"));
+		Do("frames 89");
 		Assert.NotNull(Object("Explosion(Clone)"));
 		Do("frames 10");
 		Assert.Null(Object("Explosion(Clone)"));

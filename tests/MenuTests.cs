@@ -34,6 +34,7 @@ public class MenuTests : GameTest
 		Click("MoreApps");
 		Click("Share");
 		Assert.Equal(2, Output.ToString().Split("open URL http").Length - 1);
+		Assert.Contains("sharer.php?u=https://", Output.ToString());
 		Start("", "--platform", "WindowsEditor");
 		Click("MoreApps");
 		Click("Share");
@@ -56,18 +57,21 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void MusicToggleFlipsTheSettingVolumeAndBackgroundMusic()
+	public void MusicToggleFlipsTheSettingAndBackgroundMusicOnly()
 	{
-		Start("");
+		Start("Sound Status=True");
+		Assert.True(Shown("MusicOn"));
+		Click("MusicOn");
+		Assert.Contains("Music On=False", File.ReadAllText("PlayerPrefs.txt"));
+		Assert.False(On("BackGround_Music"));
+		Click("Help");
+		Assert.Equal(1, Count("sound: buttonClick"));
+		Start("Music On=False");
+		Assert.False(On("BackGround_Music"));
 		Click("MusicOff");
 		Assert.Equal("True", PlayerPrefs.GetString("Music On"));
 		Assert.Equal(1, AudioListener.volume);
 		Assert.True(On("BackGround_Music"));
-		Do("frames 1");
-		Click("MusicOn");
-		Assert.Contains("Music On=False", File.ReadAllText("PlayerPrefs.txt"));
-		Assert.Equal(0, AudioListener.volume);
-		Assert.False(On("BackGround_Music"));
 	}
 
 	[Fact]

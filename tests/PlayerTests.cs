@@ -48,6 +48,10 @@ public class PlayerTests : GameTest
 		Assert.Equal("runPlayerForwAnim", Playing());
 		Do("set FireButton.aimSelected true", "axis Horizontal 0", "axis Vertical 1", "frames 1");
 		Assert.Equal("runPlayerAimForwAnim", Playing());
+		Do("axis Vertical 0", "axis Horizontal 1", "frames 1");
+		Assert.Equal("runPlayerAimRightAnim", Playing());
+		Do("axis Horizontal -1", "frames 1");
+		Assert.Equal("runPlayerAimLeftAnim", Playing());
 	}
 
 	[Fact]
