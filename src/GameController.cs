@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// In-game HUD and menu screens. Each screen below is drawn on its own condition, so several can
@@ -124,12 +123,12 @@ public class GameController : MonoBehaviour {
 		}
 		// Each bomb object is shown once its pickup flag is true. The flag is checked again every
 		// frame.
-		if(RuntimeServices.ToBool(PlayerPickUp.Bomb1_bool))
+		if(PlayerPickUp.Bomb1_bool)
 		{
 			Bomb1.SetActive(true);
 		}
 		
-		if(RuntimeServices.ToBool(PlayerPickUp.Bomb2_bool))
+		if(PlayerPickUp.Bomb2_bool)
 		{
 			Bomb2.SetActive(true);
 		}
@@ -185,7 +184,7 @@ public class GameController : MonoBehaviour {
 		   	Help_bool = false; 
 		   	
 		   	// The detonate button only appears once both bombs are collected.
-		   	if(RuntimeServices.ToBool(PlayerPickUp.Bomb1_bool) && RuntimeServices.ToBool(PlayerPickUp.Bomb2_bool))
+		   	if(PlayerPickUp.Bomb1_bool && PlayerPickUp.Bomb2_bool)
 		   	{
 		   		if(GUI.Button(new Rect(Screen.width*0.1f,Screen.height*0.2f,Screen.width*0.2f,Screen.height*0.1f),"Bomb"))
 		   		{
@@ -363,7 +362,7 @@ public class GameController : MonoBehaviour {
 		   }
 		   // On a level-clear screen, Next loads build index 3, 4 or 5 after Level1, Level2 or
 		   // Level3.
-		   if(RuntimeServices.ToBool(PlayerPickUp.Level1_bool)){
+		   if(PlayerPickUp.Level1_bool){
 		   		if(isLevelClearAds)
 		   		{
 		   			PlayerPrefs.SetInt("level_ads1",1);
@@ -405,7 +404,7 @@ public class GameController : MonoBehaviour {
 				}
 		   }
 		   
-		   if(RuntimeServices.ToBool(PlayerPickUp.Level2_bool)){
+		   if(PlayerPickUp.Level2_bool){
 		   		if(isLevelClearAds)
 		   		{
 		   			PlayerPrefs.SetInt("level_ads1",1);
@@ -445,7 +444,7 @@ public class GameController : MonoBehaviour {
 				}
 		   }	
 		   
-		   if(RuntimeServices.ToBool(PlayerPickUp.Level3_bool)){
+		   if(PlayerPickUp.Level3_bool){
 		   		if(isLevelClearAds)
 		   		{
 		   			PlayerPrefs.SetInt("level_ads1",1);
