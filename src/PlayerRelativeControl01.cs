@@ -33,9 +33,9 @@ public class PlayerRelativeControl01 : MonoBehaviour
 		deathAnim.wrapMode = WrapMode.Once;
 		thisTransform = (Transform)GetComponent(typeof(Transform));
 		character = (CharacterController)GetComponent(typeof(CharacterController));
-		GameObject gameObject = GameObject.Find("PlayerSpawn");
-		if ((bool)gameObject)
-			thisTransform.position = gameObject.transform.position;
+		GameObject playerSpawn = GameObject.Find("PlayerSpawn");
+		if (playerSpawn)
+			thisTransform.position = playerSpawn.transform.position;
 		// Shooting sits on layer 20, above the run and idle layers 10 to 16, so it takes
 		// precedence over them.
 		GameObject.Find("PlayerSolider").animation[runPlayerForwAnim.name].layer = 10;
