@@ -9,7 +9,7 @@ using System.Collections;
 public class GamePlayControl : MonoBehaviour
 {
 
-		bool Buttons_False = true;
+		bool showButtons = true;
 		public float currentHealth;
 
 		int btnHealthX;

@@ -30,7 +30,7 @@ public class Menugame2 : MonoBehaviour
     public Texture Background_bg;
     float SW = Screen.width;
     float SH = Screen.height;
-    bool Buttons_False = true;
+    bool showButtons = true;
     bool HelpTextureBool;
     Texture texTryMe;
     public AudioClip buttonClick;
@@ -100,7 +100,7 @@ public class Menugame2 : MonoBehaviour
         if (!isQuit)
         {
           
-            if (Buttons_False)
+            if (showButtons)
             {
                 GUI.DrawTexture(new Rect (0,0,Screen.width,Screen.height),Background_bg);
                 GUI.DrawTexture(new Rect (0,0,Screen.width,Screen.height),Logo_text);
@@ -134,12 +134,11 @@ public class Menugame2 : MonoBehaviour
                 if (GUI.Button(new Rect(Screen.width * 0.09f, Screen.height * 0.55f, Screen.width * 0.32f, Screen.height * 0.15f), helpBtn, mySkin.customStyles[3]))
                 {
                     HelpTextureBool = true;
-                    Buttons_False = false;
+                    showButtons = false;
                     if (PlayerPrefs.GetString("Sound Status") == "True")
                     GetComponent<AudioSource>().PlayOneShot(buttonClick, 2);
                 }
 
-				string Music_Bool = PlayerPrefs.GetString("Music On");
 				// Start sets a missing "Music On" to "True", so only "False" shows the music-off
 				// button.
 				if(PlayerPrefs.GetString("Music On")== "True"){
@@ -161,8 +160,7 @@ public class Menugame2 : MonoBehaviour
 					BackGround_Music.SetActive(true);
 				}
 
-				string Sound_Bool = PlayerPrefs.GetString("Sound Status");
-				if(Sound_Bool == "True")
+				if(PlayerPrefs.GetString("Sound Status") == "True")
 				{
                     if (GUI.Button(new Rect(Screen.width * 0.88f, Screen.height * 0.84f, Screen.width * 0.08f, Screen.height * 0.1f), 
                         texSoundOn, mySkin.customStyles[10]))
@@ -205,7 +203,7 @@ public class Menugame2 : MonoBehaviour
     }
     public void Button_true()
     {
-        Buttons_False = true;
+        showButtons = true;
     }
     public IEnumerator Load()
     {
