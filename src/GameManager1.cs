@@ -121,10 +121,10 @@ public class GameManager1 : MonoBehaviour
 				if (PlayerPickUp.Bomb1_bool && PlayerPickUp.Bomb2_bool)
 						if (GUI.Button (new Rect (Screen.width * 0.1f, Screen.height * 0.2f, Screen.width * 0.2f, Screen.height * 0.1f), "Bomb")) {
 
-								GameObject DamageParticle2 = (GameObject)Object.Instantiate (Explosion_Prefab, Bomb1.transform.position, Bomb1.transform.rotation);
-								Object.Destroy (DamageParticle2, 2);
-								GameObject DamageParticle1 = (GameObject)Object.Instantiate (Explosion_Prefab, Bomb2.transform.position, Bomb2.transform.rotation);
-								Object.Destroy (DamageParticle1, 2);
+								GameObject Expl1 = (GameObject)Object.Instantiate (Explosion_Prefab, Bomb1.transform.position, Bomb1.transform.rotation);
+								Object.Destroy (Expl1, 2);
+								GameObject Expl2 = (GameObject)Object.Instantiate (Explosion_Prefab, Bomb2.transform.position, Bomb2.transform.rotation);
+								Object.Destroy (Expl2, 2);
 
 								Bomb1.SetActive (false);
 								Bomb2.SetActive (false);
