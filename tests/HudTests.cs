@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The other two HUDs of a level: GameManager1 (H1) and GamePlayControl (H2).
+/// The other two HUDs of a level: GameManager1 and GamePlayControl.
 /// </summary>
 public class HudTests : GameTest
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// GameController's jobs in a level, G1 to G9, and the rules they rest on.
+/// GameController's jobs in a level, and the rules they rest on.
 /// </summary>
 public class LevelTests : GameTest
 {

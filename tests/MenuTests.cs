@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The main menu's jobs, M1 to M7, in scene 0.
+/// The main menu's jobs, in scene 0.
 /// </summary>
 public class MenuTests : GameTest
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The player's movement, P1 to P3, with the spawn point at (2, 1, 3).
+/// The player's movement, with the spawn point at (2, 1, 3).
 /// </summary>
 public class PlayerTests : GameTest
 {
