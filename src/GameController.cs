@@ -219,21 +219,20 @@ public class GameController : MonoBehaviour {
 	  	GUI.Label (new Rect (Screen.width * 0.72f,Screen.height*0.045f,Screen.width*0.2f,Screen.height*0.2f),""+PlayerPrefs.GetInt("bestScore"),guiSkin.customStyles[14]);
 	  	
 	  	
-		// This local hides the static newBarWidth, and only the local sizes the bar. With
-		// Screen.height 1080, btnHealthWidth is 358, so 500 health gives 500/1000*358/1.23 ≈
+		// With Screen.height 1080, btnHealthWidth is 358, so 500 health gives 500/1000*358/1.23 ≈
 		// 145.5, drawn 1.4 times wider at about 204 pixels.
-		float newBarWidth;
+		float btnHealthWidthMap;
 		if(playerHealth == 1000)
-	     newBarWidth = currentHealth / 1000 * btnHealthWidth/1.23f;
+	     btnHealthWidthMap = currentHealth / 1000 * btnHealthWidth/1.23f;
 	  	else
 	  	{
 	  	currentHealth = playerHealth;
-	  	newBarWidth = currentHealth / 1000 * btnHealthWidth/1.23f;
+	  	btnHealthWidthMap = currentHealth / 1000 * btnHealthWidth/1.23f;
 	  	}
 	  	
 	  	GUI.DrawTexture(new Rect(btnHealthX*0.7f, btnHealthY*0.5f, btnHealthWidth*1.5f,btnHealthHeight*1.5f),clockBG);
 		// The height works out to minus btnHealthHeight, so the bar grows upward from its y.
-		GUI.DrawTexture(new Rect(Screen.height*0.215f,btnHealthY+(btnHealthY*0.33f),newBarWidth*1.4f,(btnHealthHeight - btnHealthHeight*2)),clockFG);
+		GUI.DrawTexture(new Rect(Screen.height*0.215f,btnHealthY+(btnHealthY*0.33f),btnHealthWidthMap*1.4f,(btnHealthHeight - btnHealthHeight*2)),clockFG);
 		
 		
 		// Escape also pauses. A zero timeScale stops physics and makes deltaTime zero, but OnGUI
